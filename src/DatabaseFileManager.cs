@@ -1,0 +1,160 @@
+using System.IO;
+using System.Windows.Forms;
+
+namespace Planet_Tracker
+{
+	/// <summary>
+	/// Every operation opens its own dialog. The live database is "planettracker.ptdb", resolved
+	/// against the current working directory.
+	/// </summary>
+	public static class DatabaseFileManager
+	{
+		public static void ImportDatabase()
+		{
+			var fileDialog = new OpenFileDialog
+			{
+				Title = "Import Database",
+				Multiselect = false,
+				Filter = "星球跟踪数据库 (*.ptdb)|*.ptdb|所有文件(*.*)|*.*"
+			};
+			
+			// The dialog result is ignored. A cancelled dialog leaves FileName empty, so the empty
+			// check is what stops a cancel.
+			fileDialog.ShowDialog();
+			var filename = fileDialog.FileName;
+			if (filename == "") return;
+			
+			var importFile = true;
+			// The comparison is case-sensitive, so "x.PTDB" also asks for confirmation. The "all
+			// files" filter lets such files be chosen.
+			if (Path.GetExtension(filename) != ".ptdb")
+			{
+				if (MessageBox.Show("The chosen file does not appear to be a Starbound Planet Tracker database. " +
+				                    "Importing it could corrupt your current database. Do you want to try to import it anyway?",
+				                    "Confirm Import", MessageBoxButtons.YesNo) !=DialogResult.Yes)
+				{
+					importFile = false;
+				}
+			}
+			
+			// This overwrites the current database in place and keeps no copy of the old one.
+			if (importFile) File.Copy(filename, "planettracker.ptdb", true);
+		}
+		
+		public static void ExportDatabase()
+		{
+			var fileDialog = new SaveFileDialog
+			{
+				Title = "Export Database",
+				OverwritePrompt = true,
+				Filter = "星球跟踪数据库 (*.ptdb)|*.ptdb"
+			};
+			
+			fileDialog.ShowDialog();
+			var filename = fileDialog.FileName;
+			if (filename != "") File.Copy("planettracker.ptdb", filename, true);
+		}
+		
+		public static Planet ImportPlanet()
+		{
+			var fileDialog = new OpenFileDialog
+			{
+				Title = "Import Planet",
+				Multiselect = false,
+				Filter = "Planet File (*.ptp)|*.ptp"
+			};
+			
+			fileDialog.ShowDialog();
+			var filename = fileDialog.FileName;
+			if (filename == "") return null;
+
+			var planet = ReadPlanetFile(filename);
+			return planet;
+		}
+		
+		public static void ExportPlanet(Planet planet)
+		{
+			var fileDialog = new SaveFileDialog
+			{
+				Title = "Export Planet",
+				OverwritePrompt = true,
+				Filter = "Planet File (*.ptp)|*.ptp"
+			};
+
+			fileDialog.ShowDialog();
+			var filename = fileDialog.FileName;
+			if (filename == "") return;
+			
+			try
+			{
+				// The nine lines in this order are the planet file format. ReadPlanetFile reads
+				// them back in the same order, so change both together. Only the first line of
+				// Notes is read back.
+				using (var streamWriter = new StreamWriter(filename))
+				{
+					streamWriter.WriteLine(planet.Sector);
+					streamWriter.WriteLine(planet.System);
+					streamWriter.WriteLine(planet.Orbital);
+					streamWriter.WriteLine(planet.PlanetLetter);
+					streamWriter.WriteLine(planet.Biome);
+					streamWriter.WriteLine(planet.CoordinateX);
+					streamWriter.WriteLine(planet.CoordinateY);
+					streamWriter.WriteLine(planet.Version);
+					streamWriter.WriteLine(planet.Notes);
+				}
+			}
+			catch (System.Exception)
+			{
+				MessageBox.Show("There was an error writing the planet file. Sorry about that. :/");
+			}
+		}
+		
+		/// <summary>
+		/// The caller always gets a Planet back, even after a read error. Lines that are missing
+		/// read as null.
+		/// </summary>
+		private static Planet ReadPlanetFile(string filename)
+		{
+			var sector = "";
+			var system = "";
+			var orbital = "";
+			var planetLetter = "";
+			var biome = "";
+			var coordinateX = "";
+			var coordinateY = "";
+			var version = "";
+			var notes = "";
+			
+			try
+			{
+				using (var streamReader = new StreamReader(filename))
+				{
+					sector = streamReader.ReadLine();
+					system = streamReader.ReadLine();
+					orbital = streamReader.ReadLine();
+					planetLetter = streamReader.ReadLine();
+					biome = streamReader.ReadLine();
+					coordinateX = streamReader.ReadLine();
+					coordinateY = streamReader.ReadLine();
+					version = streamReader.ReadLine();
+					notes = streamReader.ReadLine();
+				}
+			}
+			catch (System.Exception)
+			{
+				MessageBox.Show("There was an error reading the planet file. It may be corrupted.");
+			}
+			
+			int coordX;
+			int coordY;
+			// Missing or non-numeric coordinates become 0.
+			int.TryParse(coordinateX, out coordX);
+			int.TryParse(coordinateY, out coordY);
+			
+			var importedPlanet = new Planet(sector, system, orbital, planetLetter, biome,
+			                                coordX, coordY, version, notes);
+			
+			return importedPlanet;
+		}
+	}
+}
