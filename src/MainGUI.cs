@@ -48,6 +48,10 @@ namespace Planet_Tracker
         public MainGUI()
         {
             InitializeComponent();
+            // Mono's DataGridView rebuilds its bound columns when its handle is created, dropping
+            // the fill weights and visibility that InitDatabase sets. Creating the handle first
+            // keeps them.
+            IntPtr gridHandle = dataGridView.Handle;
             // This must follow InitializeComponent, because InitDatabase uses the grid and the
             // menu items.
             InitDatabase();
@@ -332,6 +336,10 @@ namespace Planet_Tracker
 
             //Done refreshing, set to _dataTable
             dataGridView.DataSource = _dataTable;
+            // Mono's DataGridView generates its columns anew for every new DataSource, so their
+            // fill weights and visibility are set again.
+            InitDataGridView();
+            RepaintDataTable();
 
             //Optional updating of sorting and index after refresh
             if (prevSortedIndex > -1)

@@ -84,9 +84,10 @@ namespace Planet_Tracker.Tests
 
         /// <summary>
         /// Answers the next window with this title from a timer tick, once the modal loop of the
-        /// dialog that is about to open shows it.
+        /// dialog that is about to open shows it. A test that expects no such window disposes the
+        /// timer that is returned.
         /// </summary>
-        protected static void WhenShown(string title, Action<Form> answer)
+        protected static Timer WhenShown(string title, Action<Form> answer)
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
@@ -97,6 +98,7 @@ namespace Planet_Tracker.Tests
                 answer(form);
             };
             timer.Start();
+            return timer;
         }
 
         /// <summary>
