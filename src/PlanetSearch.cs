@@ -21,8 +21,9 @@ namespace Planet_Tracker
 		}
 
 		/// <summary>
-		/// The blank first item means "any", and the search skips it. "&lt;无&gt;" and "N/A" are
-		/// real values, so they do filter.
+		/// The blank first item means "any", and the search skips it. "N/A" is stored as it is, so
+		/// it filters as it is. "&lt;无&gt;" filters for the empty letter that PlanetInfo stores
+		/// for it.
 		/// </summary>
 		private void InitComboBoxes()
 		{
@@ -52,7 +53,9 @@ namespace Planet_Tracker
 			SearchCriteria = new Dictionary<string, string>();
 			if (((string) cmbSector.SelectedItem) != "") SearchCriteria.Add("Sector", (string) cmbSector.SelectedItem);
 			if (((string) cmbOrbital.SelectedItem) != "") SearchCriteria.Add("Orbital", (string) cmbOrbital.SelectedItem);
-			if (((string) cmbPlanetLetter.SelectedItem) != "") SearchCriteria.Add("PlanetLetter", (string) cmbPlanetLetter.SelectedItem);
+			var planetLetter = (string) cmbPlanetLetter.SelectedItem;
+			if (planetLetter == "<无>") planetLetter = "";
+			if (((string) cmbPlanetLetter.SelectedItem) != "") SearchCriteria.Add("PlanetLetter", planetLetter);
 			if (((string) cmbBiomes.SelectedItem) != "") SearchCriteria.Add("Biome", (string) cmbBiomes.SelectedItem);
 			if (((string) cmbVersions.SelectedItem) != "") SearchCriteria.Add("GameVersion", (string) cmbVersions.SelectedItem);
 			if (txtSystem.Text != "") SearchCriteria.Add("System", txtSystem.Text);
