@@ -88,8 +88,8 @@ namespace Planet_Tracker
 			try
 			{
 				// The nine lines in this order are the planet file format. ReadPlanetFile reads
-				// them back in the same order, so change both together. Only the first line of
-				// Notes is read back.
+				// them back in the same order, so change both together. Notes may hold line breaks,
+				// so they come last and are read back as the rest of the file.
 				using (var streamWriter = new StreamWriter(filename))
 				{
 					streamWriter.WriteLine(planet.Sector);
@@ -110,8 +110,8 @@ namespace Planet_Tracker
 		}
 		
 		/// <summary>
-		/// The caller always gets a Planet back, even after a read error. Lines that are missing
-		/// read as null.
+		/// The caller gets null after a read error, as for a cancelled dialog. Lines that are
+		/// missing read as null, and missing notes as empty.
 		/// </summary>
 		private static Planet ReadPlanetFile(string filename)
 		{
@@ -137,12 +137,16 @@ namespace Planet_Tracker
 					coordinateX = streamReader.ReadLine();
 					coordinateY = streamReader.ReadLine();
 					version = streamReader.ReadLine();
-					notes = streamReader.ReadLine();
+					// The rest of the file, less the line break that WriteLine adds after it.
+					notes = streamReader.ReadToEnd();
+					if (notes.EndsWith(System.Environment.NewLine))
+						notes = notes.Substring(0, notes.Length - System.Environment.NewLine.Length);
 				}
 			}
 			catch (System.Exception)
 			{
 				MessageBox.Show("There was an error reading the planet file. It may be corrupted.");
+				return null;
 			}
 			
 			int coordX;

@@ -22,6 +22,9 @@ namespace Planet_Tracker.Tests
         {
             Directory.CreateDirectory(WorkDir);
             Environment.CurrentDirectory = WorkDir;
+            // Mono's file dialogs open in the last folder used, which an earlier test removed, and
+            // else on the desktop, which a warning box reports missing where there is none.
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", WorkDir);
         }
 
         public void Dispose()
@@ -99,6 +102,20 @@ namespace Planet_Tracker.Tests
             };
             timer.Start();
             return timer;
+        }
+
+        /// <summary>
+        /// Types path into the file dialog with this title and presses its Open or Save button;
+        /// then runs afterwards, before the dialog's caller goes on.
+        /// </summary>
+        protected static void ChooseFile(string title, string path, Action afterwards = null)
+        {
+            WhenShown(title, form =>
+            {
+                form.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                form.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+                if (afterwards != null) afterwards();
+            });
         }
 
         /// <summary>
