@@ -15,7 +15,7 @@ namespace Planet_Tracker.Tests
             using (var gui = StartMainGUI())
             {
                 string message = null;
-                WhenShown("About SPT", box => { message = PlanetEditingTests.MessageText(box); box.Close(); });
+                WhenShown("About SPT", box => { message = MessageText(box); box.Close(); });
                 Click(gui, "btnAbout");
 
                 Assert.StartsWith("Starbound Planet Tracker" + Environment.NewLine + "Version 1.2.0" + Environment.NewLine, message);

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -102,6 +103,14 @@ namespace Planet_Tracker.Tests
             };
             timer.Start();
             return timer;
+        }
+
+        /// <summary>
+        /// Mono's message box draws its text itself; the text is kept in a private field.
+        /// </summary>
+        protected static string MessageText(Form box)
+        {
+            return (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
         }
 
         /// <summary>

@@ -96,13 +96,5 @@ namespace Planet_Tracker.Tests
                 Assert.Equal("Gamma Rigel I c", Cell(gui, 0, "Planet Full Name"));
             }
         }
-
-        /// <summary>
-        /// Mono's message box draws its text itself; the text is kept in a private field.
-        /// </summary>
-        internal static string MessageText(Form box)
-        {
-            return (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box);
-        }
     }
 }

@@ -42,7 +42,7 @@ namespace Planet_Tracker.Tests
                 ChooseFile("Import Planet", file, () =>
                 {
                     File.Delete(file);
-                    WhenShown("", box => { message = PlanetEditingTests.MessageText(box); box.Close(); });
+                    WhenShown("", box => { message = MessageText(box); box.Close(); });
                 });
                 Click(gui, "btnImportPlanet");
 
