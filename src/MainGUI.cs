@@ -48,10 +48,10 @@ namespace Planet_Tracker
         public MainGUI()
         {
             InitializeComponent();
-            // Mono's DataGridView rebuilds its bound columns when its handle is created, dropping
-            // the fill weights and visibility that InitDatabase sets. Creating the handle first
-            // keeps them.
-            IntPtr gridHandle = dataGridView.Handle;
+            // Mono's DataGridView generates its columns anew for every binding, on each new
+            // DataSource and again when its handle is created, dropping their fill weights and
+            // visibility. They are set again each time a binding completes.
+            dataGridView.DataBindingComplete += (sender, e) => { InitDataGridView(); RepaintDataTable(); };
             // This must follow InitializeComponent, because InitDatabase uses the grid and the
             // menu items.
             InitDatabase();
@@ -336,10 +336,6 @@ namespace Planet_Tracker
 
             //Done refreshing, set to _dataTable
             dataGridView.DataSource = _dataTable;
-            // Mono's DataGridView generates its columns anew for every new DataSource, so their
-            // fill weights and visibility are set again.
-            InitDataGridView();
-            RepaintDataTable();
 
             //Optional updating of sorting and index after refresh
             if (prevSortedIndex > -1)
