@@ -349,6 +349,7 @@ namespace Planet_Tracker
             // mark a different planet, and it is skipped if the table shrank below that index.
             if (currentIndex > -1 && currentIndex < dataGridView.Rows.Count)
             {
+                dataGridView.ClearSelection();
                 dataGridView.Rows[currentIndex].Selected = true;
             }
         }
@@ -418,14 +419,14 @@ namespace Planet_Tracker
 
         private void btnDeletePlanet_OnClick(object sender, EventArgs e)
         {
-            if (dataGridView.CurrentCell == null)
+            if (dataGridView.SelectedRows.Count == 0)
             {
                 return;
             }
 
             // ItemArray indexes 1 to 4 are Sector, System, Orbital and Planet Letter, in the
             // select's column order.
-            DataRow currRow = ((DataRowView)dataGridView.CurrentCell.OwningRow.DataBoundItem).Row;
+            DataRow currRow = ((DataRowView)dataGridView.SelectedRows[0].DataBoundItem).Row;
 
             string sector = (String)currRow.ItemArray[1];
             string system = (String)currRow.ItemArray[2];

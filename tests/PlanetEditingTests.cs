@@ -96,5 +96,24 @@ namespace Planet_Tracker.Tests
                 Assert.Equal("Gamma Rigel I c", Cell(gui, 0, "Planet Full Name"));
             }
         }
+
+        [Fact]
+        public void DeleteAfterARefreshRemovesTheSelectedPlanet()
+        {
+            using (var gui = StartMainGUI())
+            {
+                AddPlanet(gui, "Alpha", "Vega", "a", "1", "2");
+                AddPlanet(gui, "Beta", "Rigel", "b", "3", "4");
+                AddPlanet(gui, "Gamma", "Deneb", "c", "5", "6");
+                Select(gui, 1);
+                AddPlanet(gui, "Delta", "Altair", "d", "7", "8");
+                Assert.Equal(1, Grid(gui).SelectedRows.Count);
+
+                Click(gui, "btnDeletePlanet");
+
+                var names = Grid(gui).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Planet Full Name"].Value).ToList();
+                Assert.Equal(new object[] { "Alpha Vega I a", "Gamma Deneb I c", "Delta Altair I d" }, names);
+            }
+        }
     }
 }
