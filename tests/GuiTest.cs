@@ -81,6 +81,11 @@ namespace Planet_Tracker.Tests
             return Grid(gui).Rows[row].Cells[column].Value;
         }
 
+        protected static object[] Column(MainGUI gui, string column)
+        {
+            return Grid(gui).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value).ToArray();
+        }
+
         protected static void Select(MainGUI gui, int row)
         {
             Grid(gui).CurrentCell = Grid(gui).Rows[row].Cells[0];

@@ -73,8 +73,7 @@ namespace Planet_Tracker.Tests
                 SavePlanetInfo("Delta", "O'Neil", "<无>", "30", "40", "edited");
                 Click(gui, "btnEditPlanet");
 
-                var names = Grid(gui).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Planet Full Name"].Value).ToList();
-                Assert.Equal(new object[] { "Alpha Vega I a", "Delta O'Neil I " }, names);
+                Assert.Equal(new object[] { "Alpha Vega I a", "Delta O'Neil I " }, Column(gui, "Planet Full Name"));
                 Assert.Equal("", Cell(gui, 1, "Planet Letter"));
                 Assert.Equal(30, Cell(gui, 1, "X"));
                 Assert.Equal("edited", Cell(gui, 1, "Notes"));
@@ -107,12 +106,11 @@ namespace Planet_Tracker.Tests
                 AddPlanet(gui, "Gamma", "Deneb", "c", "5", "6");
                 Select(gui, 1);
                 AddPlanet(gui, "Delta", "Altair", "d", "7", "8");
-                Assert.Equal(1, Grid(gui).SelectedRows.Count);
+                Assert.Single(Grid(gui).SelectedRows);
 
                 Click(gui, "btnDeletePlanet");
 
-                var names = Grid(gui).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Planet Full Name"].Value).ToList();
-                Assert.Equal(new object[] { "Alpha Vega I a", "Gamma Deneb I c", "Delta Altair I d" }, names);
+                Assert.Equal(new object[] { "Alpha Vega I a", "Gamma Deneb I c", "Delta Altair I d" }, Column(gui, "Planet Full Name"));
             }
         }
     }

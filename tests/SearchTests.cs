@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -33,11 +32,6 @@ namespace Planet_Tracker.Tests
             return criteria;
         }
 
-        private static string[] Systems(MainGUI gui)
-        {
-            return Grid(gui).Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["System"].Value).ToArray();
-        }
-
         [Fact]
         public void SearchFiltersTheGridAndASecondClickClearsTheFilter()
         {
@@ -48,12 +42,12 @@ namespace Planet_Tracker.Tests
                     Find<ComboBox>(form, "cmbSector").SelectedItem = "Beta";
                     Find<TextBox>(form, "txtXCoord").Text = "5";
                 });
-                Assert.Equal(new[] { "Rigel" }, Systems(gui));
+                Assert.Equal(new[] { "Rigel" }, Column(gui, "System"));
                 Assert.True(MenuItem(gui, "btnSearchCriteria").Checked);
                 Assert.Equal("搜索筛选器开", MenuItem(gui, "btnSearchCriteria").Text);
 
                 Click(gui, "btnSearchCriteria");
-                Assert.Equal(new[] { "Vega", "Rigel", "Deneb" }, Systems(gui));
+                Assert.Equal(new[] { "Vega", "Rigel", "Deneb" }, Column(gui, "System"));
                 Assert.False(MenuItem(gui, "btnSearchCriteria").Checked);
             }
         }
@@ -65,7 +59,7 @@ namespace Planet_Tracker.Tests
             {
                 Search(gui, form => Find<ComboBox>(form, "cmbPlanetLetter").SelectedItem = "<无>");
 
-                Assert.Equal(new[] { "Rigel" }, Systems(gui));
+                Assert.Equal(new[] { "Rigel" }, Column(gui, "System"));
             }
         }
 
@@ -81,7 +75,7 @@ namespace Planet_Tracker.Tests
                 });
 
                 Assert.Equal(new Dictionary<string, string> { { "CoordY", "6" } }, criteria);
-                Assert.Equal(new[] { "Vega", "Deneb" }, Systems(gui));
+                Assert.Equal(new[] { "Vega", "Deneb" }, Column(gui, "System"));
             }
         }
 
@@ -93,7 +87,7 @@ namespace Planet_Tracker.Tests
                 var criteria = Search(gui, form => { });
 
                 Assert.Null(criteria);
-                Assert.Equal(new[] { "Vega", "Rigel", "Deneb" }, Systems(gui));
+                Assert.Equal(new[] { "Vega", "Rigel", "Deneb" }, Column(gui, "System"));
                 Assert.False(MenuItem(gui, "btnSearchCriteria").Checked);
             }
         }
