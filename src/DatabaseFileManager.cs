@@ -5,7 +5,7 @@ namespace Planet_Tracker
 {
 	/// <summary>
 	/// Every operation opens its own dialog. The live database is "planettracker.ptdb", resolved
-	/// against the current working directory.
+	/// against the current working directory, which each dialog restores when it closes.
 	/// </summary>
 	public static class DatabaseFileManager
 	{
@@ -14,6 +14,7 @@ namespace Planet_Tracker
 			var fileDialog = new OpenFileDialog
 			{
 				Title = "Import Database",
+				RestoreDirectory = true,
 				Multiselect = false,
 				Filter = "星球跟踪数据库 (*.ptdb)|*.ptdb|所有文件(*.*)|*.*"
 			};
@@ -46,6 +47,7 @@ namespace Planet_Tracker
 			var fileDialog = new SaveFileDialog
 			{
 				Title = "Export Database",
+				RestoreDirectory = true,
 				OverwritePrompt = true,
 				Filter = "星球跟踪数据库 (*.ptdb)|*.ptdb"
 			};
@@ -60,6 +62,7 @@ namespace Planet_Tracker
 			var fileDialog = new OpenFileDialog
 			{
 				Title = "Import Planet",
+				RestoreDirectory = true,
 				Multiselect = false,
 				Filter = "Planet File (*.ptp)|*.ptp"
 			};
@@ -77,6 +80,7 @@ namespace Planet_Tracker
 			var fileDialog = new SaveFileDialog
 			{
 				Title = "Export Planet",
+				RestoreDirectory = true,
 				OverwritePrompt = true,
 				Filter = "Planet File (*.ptp)|*.ptp"
 			};
