@@ -14,6 +14,7 @@ namespace Planet_Tracker
         //Database
         private SQLiteDatabase _db;
         private DataTable _dataTable;
+        private Dictionary<string, string> _searchCriteria;
         private IContainer components;
         private MenuStrip mainMenuStrip;
         private ToolStripMenuItem fileMenu;
@@ -288,9 +289,15 @@ namespace Planet_Tracker
         /// Requests from database all planets, optionally filtered,
         /// and sets the data table to that new information.
         /// </summary>
-        /// <param name="where">Column/value pairs that must all match</param>
+        /// <param name="where">Column/value pairs that must all match; while the search filter is
+        /// on, null means its criteria</param>
         private void RefreshDataTable(Dictionary<string, string> where = null)
         {
+            if (where == null && btnSearchCriteria.Checked)
+            {
+                where = _searchCriteria;
+            }
+
             // These aliases are the grid column names. IndexOfColumnName, InitDataGridView and
             // RepaintDataTable look columns up by exactly these strings, and btnDeletePlanet reads
             // ItemArray by this column order.
@@ -517,6 +524,7 @@ namespace Planet_Tracker
                 {
                     btnSearchCriteria.Text = "搜索筛选器开";
                     btnSearchCriteria.CheckState = CheckState.Checked;
+                    _searchCriteria = searchCriteriaWindow.SearchCriteria;
                     RefreshDataTable(where: searchCriteriaWindow.SearchCriteria);
                 }
             }
