@@ -20,7 +20,7 @@ namespace ResourceLoading
     public class ResourceLoader
     {
         // Begin the process of loading the UI resources from the
-        // localized embedded resources for the current culture.
+        // localized embedded resources for the current UI culture.
         public static void load_resources(object d)
         {
             // Any exception inside is swallowed. If loading fails, the UI keeps the text set by
@@ -36,7 +36,7 @@ namespace ResourceLoading
                 {
                     Type t = d.GetType();
                     MethodInfo m = null;
-                    CultureInfo ci      = Thread.CurrentThread.CurrentCulture;
+                    CultureInfo ci      = Thread.CurrentThread.CurrentUICulture;
                     // First it looks for a stream named for the exact culture, for example
                     // "Planet_Tracker.PlanetInfo.fr-FR.resources". If that is missing it uses the
                     // neutral stream, and if both are missing it returns without changes.
@@ -63,6 +63,8 @@ namespace ResourceLoading
                         // can check which indexed keys exist without throwing.
                         resources.Add(id.Key, id.Value);
                     }
+                    // The entries are copied, so the set and its stream are closed here.
+                    rs.Close();
 
                     if (resources.Count == 0)
                     {
@@ -207,7 +209,15 @@ namespace ResourceLoading
                                 {
                                     // ApplyResources sets every property stored under
                                     // "name.Property" in the culture chain.
-                                    resourceManager.ApplyResources(c, name);
+                                    // A child whose resources fail to apply is skipped, so the
+                                    // layout of the suspended containers is still resumed below.
+                                    try
+                                    {
+                                        resourceManager.ApplyResources(c, name);
+                                    }
+                                    catch
+                                    {
+                                    }
                                     
                                     System.ComponentModel.PropertyDescriptorCollection pdc =
                                         System.ComponentModel.TypeDescriptor.GetProperties(c);
