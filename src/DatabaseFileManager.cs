@@ -71,8 +71,7 @@ namespace Planet_Tracker
 			var filename = fileDialog.FileName;
 			if (filename == "") return null;
 
-			var planet = ReadPlanetFile(filename);
-			return planet;
+			return ReadPlanetFile(filename);
 		}
 		
 		public static void ExportPlanet(Planet planet)
@@ -159,10 +158,8 @@ namespace Planet_Tracker
 			int.TryParse(coordinateX, out coordX);
 			int.TryParse(coordinateY, out coordY);
 			
-			var importedPlanet = new Planet(sector, system, orbital, planetLetter, biome,
-			                                coordX, coordY, version, notes);
-			
-			return importedPlanet;
+			return new Planet(sector, system, orbital, planetLetter, biome,
+			                  coordX, coordY, version, notes);
 		}
 	}
 }

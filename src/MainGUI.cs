@@ -406,8 +406,7 @@ namespace Planet_Tracker
             int coordY = (int)dataGridView.Rows[currentIndex].Cells[IndexOfColumnName("Y")].Value;
             string gameVersion = (string)dataGridView.Rows[currentIndex].Cells[IndexOfColumnName("Game Version")].Value;
             string notes = (string)dataGridView.Rows[currentIndex].Cells[IndexOfColumnName("Notes")].Value;
-            Planet planet = new Planet(sector, system, orbital, planetLetter, biome, coordX, coordY, gameVersion, notes);
-            return planet;
+            return new Planet(sector, system, orbital, planetLetter, biome, coordX, coordY, gameVersion, notes);
         }
 
         #region Button Invoke Methods
