@@ -449,9 +449,9 @@ namespace Planet_Tracker
             // selection stays at index 0.
             if (dataGridView.SelectedRows[0].Index > 0)
             {
-                int newIndex = dataGridView.SelectedRows[0].Index;
-                dataGridView.Rows[dataGridView.SelectedRows[0].Index].Selected = false;
-                dataGridView.Rows[newIndex - 1].Selected = true;
+                int selectedIndex = dataGridView.SelectedRows[0].Index;
+                dataGridView.Rows[selectedIndex].Selected = false;
+                dataGridView.Rows[selectedIndex - 1].Selected = true;
             }
 
             RefreshDataTable();
