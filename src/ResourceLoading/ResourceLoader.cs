@@ -135,11 +135,11 @@ namespace ResourceLoading
                             {
                                 if (c is Control)
                                 {
-                                    Control c2 = (Control)c;
+                                    Control control = (Control)c;
                                     
-                                    if (c2.Controls.Count > 0)
+                                    if (control.Controls.Count > 0)
                                     {
-                                        c2.SuspendLayout();
+                                        control.SuspendLayout();
                                     }
                                 }
                             }
@@ -248,14 +248,14 @@ namespace ResourceLoading
                                                     
                                                     if (resources.ContainsKey(rn))
                                                     {
-                                                        object subc2 = resourceManager.GetObject(rn);
+                                                        object item = resourceManager.GetObject(rn);
                                                     
                                                         // A collection that is read-only or that rejects the
                                                         // item is skipped, and the other items are still
                                                         // set.
                                                         try
                                                         {
-                                                            ((System.Collections.IList)subc)[i3] = subc2; 
+                                                            ((System.Collections.IList)subc)[i3] = item; 
                                                         }
                                                         catch
                                                         {
@@ -283,12 +283,12 @@ namespace ResourceLoading
                     // it is assigned.
                     if (resources.ContainsKey("$this.AutoScaleDimensions"))
                     {
-                        object AutoScaleDimensions = resourceManager.GetObject("$this.AutoScaleDimensions");
+                        object autoScaleDimensions = resourceManager.GetObject("$this.AutoScaleDimensions");
 
-                        if (AutoScaleDimensions is Size)
+                        if (autoScaleDimensions is Size)
                         {
                             ((ContainerControl)d).AutoScaleDimensions =
-                                new SizeF(((Size)AutoScaleDimensions).Width, ((Size)AutoScaleDimensions).Height);
+                                new SizeF(((Size)autoScaleDimensions).Width, ((Size)autoScaleDimensions).Height);
                         }
                     }
 
@@ -307,12 +307,12 @@ namespace ResourceLoading
                             {
                                 if (c is Control)
                                 {
-                                    Control c2 = (Control)c;
+                                    Control control = (Control)c;
                                     
-                                    if (c2.Controls.Count > 0)
+                                    if (control.Controls.Count > 0)
                                     {
-                                        c2.ResumeLayout(false);
-                                        c2.PerformLayout();
+                                        control.ResumeLayout(false);
+                                        control.PerformLayout();
                                     }
                                 }
                             }
